@@ -10,7 +10,7 @@ namespace com.norronor
 			int code = 0;
 			// Deserialize results other than a JSON object leave jsonDictionary null.
 			var jsonDictionary = MiniJSON.Json.Deserialize(json) as Dictionary<string, object>;
-			if (jsonDictionary.ContainsKey("code")) {
+			if (jsonDictionary?.ContainsKey("code") == true) {
 				// Convert.ToInt32 accepts the long or double MiniJSON yields; a fractional value
 				// is rounded and a value beyond int range throws.
 				code = Convert.ToInt32(jsonDictionary["code"]);
@@ -21,14 +21,14 @@ namespace com.norronor
 		public static string ExtractMessage(string json) {
 			string message = string.Empty;
 			var jsonDictionary = MiniJSON.Json.Deserialize(json) as Dictionary<string, object>;
-			if (jsonDictionary.ContainsKey("message")) {
-				message = jsonDictionary["message"].ToString();
+			if (jsonDictionary?.ContainsKey("message") == true) {
+				message = Convert.ToString(jsonDictionary["message"]);
 			}
 			return message;
 		}
 
 		public static AwardData BuildAwardData(string json) {
-			var jsonDictionary = MiniJSON.Json.Deserialize(json) as Dictionary<string, object>;
+			var jsonDictionary = MiniJSON.Json.Deserialize(json) as Dictionary<string, object> ?? new Dictionary<string, object>();
 			return BuildAwardData(jsonDictionary);
 		}
 

@@ -1,4 +1,4 @@
-// Stands in for MiniJSON, the Unity JSON parser, handing the parsing on to Json.NET.
+// Stand-in for MiniJSON, a Unity JSON parser, on Json.NET.
 using System.Linq;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;

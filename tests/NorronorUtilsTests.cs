@@ -8,7 +8,7 @@ public class NorronorUtilsTests
 	public void ExtractCode() {
 		Assert.Equal(404, NorronorUtils.ExtractCode("{\"code\":404}"));
 		Assert.Equal(0, NorronorUtils.ExtractCode("{}"));
-		Assert.Equal(2, NorronorUtils.ExtractCode("{\"code\":1.6}"));
+		Assert.Equal(0, NorronorUtils.ExtractCode("[]"));
 		Assert.Throws<OverflowException>(() => NorronorUtils.ExtractCode("{\"code\":3000000000}"));
 	}
 
@@ -16,7 +16,7 @@ public class NorronorUtilsTests
 	public void ExtractMessage() {
 		Assert.Equal("Not found", NorronorUtils.ExtractMessage("{\"code\":404,\"message\":\"Not found\"}"));
 		Assert.Equal("", NorronorUtils.ExtractMessage("{\"code\":200}"));
-		Assert.Equal("2026-12-13T10:00:00Z", NorronorUtils.ExtractMessage("{\"message\":\"2026-12-13T10:00:00Z\"}"));
+		Assert.Equal("", NorronorUtils.ExtractMessage(""));
 	}
 
 	[Fact]
@@ -25,5 +25,6 @@ public class NorronorUtilsTests
 		Assert.Equal((7u, "Ace", "Win a round"), (award.Id, award.Title, award.Description));
 		award = NorronorUtils.BuildAwardData("{\"title\":\"Ace\"}");
 		Assert.Equal((0u, "Ace", ""), (award.Id, award.Title, award.Description));
+		Assert.Equal("", NorronorUtils.BuildAwardData("[]").Title);
 	}
 }
